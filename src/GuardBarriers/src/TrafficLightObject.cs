@@ -105,6 +105,7 @@ namespace Eco.Mods.TechTree
             {
                 setOff();
                 lastState = States.OFF;
+                return;
             }
             if (!reset || ticks >= timeout)
             {
