@@ -11,18 +11,17 @@ namespace TrafficControl
         static Config()
         {
             configMap = new Dictionary<string, string>();
-            string ConfigPath = Directory.GetCurrentDirectory() + "/Mods/EvbeNor/TrafficControl/Config.cfg";
-            if (File.Exists(ConfigPath))
+            string configPath = Directory.GetCurrentDirectory() + "/Mods/EvbeNor/TrafficControl/Config.cfg";
+            if (File.Exists(configPath))
             {
-                List<string> all_lines = new List<string>(File.ReadAllLines(ConfigPath));
-                foreach(string temp_line in all_lines)
+                foreach(string line in File.ReadAllLines(configPath))
                 {
-                    if (temp_line.IndexOf('=') < 0)
+                    if (line.IndexOf('=') < 0)
                     {
                         continue;
                     }
-                    String key = temp_line.Substring(0, temp_line.IndexOf('='));
-                    String value = temp_line.Substring(temp_line.IndexOf('=') + 1);
+                    String key = line.Substring(0, line.IndexOf('='));
+                    String value = line.Substring(line.IndexOf('=') + 1);
                     configMap.Add(key, value);
                 }
             }
@@ -44,10 +43,10 @@ namespace TrafficControl
         {
             if (configMap.ContainsKey(name))
             {
-                int temp;
-                if (int.TryParse(configMap[name], out temp))
+                int value;
+                if (int.TryParse(configMap[name], out value))
                 {
-                    return temp;
+                    return value;
                 }
             }
             return def;
@@ -57,10 +56,10 @@ namespace TrafficControl
         {
             if (configMap.ContainsKey(name))
             {
-                bool temp;
-                if(bool.TryParse(configMap[name], out temp))
+                bool value;
+                if(bool.TryParse(configMap[name], out value))
                 {
-                    return temp;
+                    return value;
                 }
             }
             return false;
