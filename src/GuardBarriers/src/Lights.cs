@@ -58,7 +58,7 @@ namespace Eco.Mods.TechTree
         {
             timeCycle = TrafficControl.Config.getIntParam("CycleDurationSeconds", timeCycle);
             greenPercent = TrafficControl.Config.getIntParam("GreenLightDurationPercent", greenPercent);
-            id = (new Random()).Next(999999);
+            id = new Random().Next(999999);
             reset();
         }
 

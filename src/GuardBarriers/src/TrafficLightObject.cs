@@ -73,9 +73,9 @@ namespace Eco.Mods.TechTree
             {
                 if (obj.GetType().Equals(GetType()))
                 {
-                    TrafficLightObject tr = ((TrafficLightObject) obj);
+                    TrafficLightObject tr = (TrafficLightObject)obj;
                     this.group = tr.group;
-                    if ((Math.Abs(tr.Rotation.Right.x)).Equals(Math.Abs(Rotation.Right.x)))
+                    if (Math.Abs(tr.Rotation.Right.x).Equals(Math.Abs(Rotation.Right.x)))
                     {
                         invert = tr.invert;
                     }
@@ -109,11 +109,11 @@ namespace Eco.Mods.TechTree
             }
             if (!reset || ticks >= timeout)
             {
-                States tempState = group.getState(invert);
-                if (!tempState.Equals(lastState) || ticks > 10)
+                States groupState = group.getState(invert);
+                if (!groupState.Equals(lastState) || ticks > 10)
                 {
-                    setState(tempState);
-                    lastState = tempState;
+                    setState(groupState);
+                    lastState = groupState;
                     reset = false;
                     ticks = 0;
                 }
@@ -131,8 +131,7 @@ namespace Eco.Mods.TechTree
         private void setState(States s)
         {
             unsetAll();
-            string e = Enum.GetName(typeof(States), s);
-            SetAnimatedState(e, true);
+            SetAnimatedState(Enum.GetName(typeof(States), s), true);
         }
         private void setOff()
         {
